@@ -128,7 +128,7 @@ namespace GeneXus.Programs {
 			// before initializing.
 			objawsestadodelsistema.context.SetSubmitInitialConfig(context);
 			objawsestadodelsistema.initialize();
-			ThreadPool.QueueUserWorkItem(new WaitCallback( executePrivateCatch ),(Object)(objawsestadodelsistema));
+			ThreadPool.QueueUserWorkItem(new WaitCallback( executePrivateCatch ),objawsestadodelsistema);
 			aP0_FechaHora=this.AV8FechaHora;
 		}
 
